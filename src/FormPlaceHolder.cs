@@ -2,13 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using EmployeeManager.FormEmployee;
 using BaseImplementModule.Commons.Functions;
 using BaseImplementModule.Commons.Forms;
 using GenericCommandLink;
 using DllProductCodeGenerator;
 using CommonVariables;
-using EmployeeManager.FormSalary;
 
 
 namespace EmployeeManager

@@ -8,7 +8,6 @@ using ISevicesLib.Factories;
 using AppcationExceptions;
 using SupportLibrary.Forms;
 using Translator;
-using SupportLibrary.Util;
 using Communication.Commons.Defines;
 
 namespace EmployeeManager.Functions.Forms

@@ -13,9 +13,7 @@ using ISevicesLib.Factories;
 using Entities;
 using Entities.Commons;
 using Communication.Mainframe;
-using Communication.Modules.Interfaces;
 
-using Worker.Abstracts;
 using Monitors.Events;
 
 using SupportLibrary.Forms;

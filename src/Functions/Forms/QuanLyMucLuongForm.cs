@@ -11,8 +11,6 @@ using SupportLibrary.Forms;
 using AppcationExceptions;
 using Communication.Mainframe;
 using Communication.Commons.Defines;
-using Communication.Commons.DecLib.LibSupport;
-using Communication.Commons.DecLib.LibControls;
 using Monitors.Events;
 using CommonVariables;
 
