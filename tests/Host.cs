@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using EmployeeManagerExample;
 using Entities;
@@ -56,6 +58,51 @@ namespace EmployeeManager.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Selects the first row that matches, as a click on it would.
+        /// </summary>
+        public static void Select(ListView list, Func<ListViewItem, bool> row)
+        {
+            list.Items.Cast<ListViewItem>().First(row).Selected = true;
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Does what opens a modal dialog of type T, runs the check on it once it is shown, then
+        /// closes it.
+        /// </summary>
+        public static void OnDialog<T>(Action open, Action<T> check) where T : Form
+        {
+            Exception failure = null;
+            bool seen = false;
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 50;
+                timer.Tick += delegate
+                {
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    seen = true;
+                    try
+                    {
+                        check(dialog);
+                    }
+                    catch (Exception e)
+                    {
+                        failure = e;
+                    }
+                    dialog.Close();
+                };
+                timer.Start();
+                open();
+            }
+            if (failure != null)
+                ExceptionDispatchInfo.Capture(failure).Throw();
+            Assert.True(seen, typeof(T).Name + " did not open");
+        }
+
         public EmployeeEntity AddEmployee(string firstName, string name)
         {
             EmployeeEntity employee = new EmployeeEntity();
@@ -65,6 +112,17 @@ namespace EmployeeManager.Tests
             employee.DateJoin = new DateTime(2020, 1, 1);
             Services.InsertEmployee(employee);
             return employee;
+        }
+
+        public SalaryEntity AddSalary(EmployeeEntity employee, decimal amount, int month, int year)
+        {
+            SalaryEntity salary = new SalaryEntity();
+            salary.Employee = employee;
+            salary.Salary = amount;
+            salary.StartMonth = month;
+            salary.StartYear = year;
+            Services.InsertSalary(salary);
+            return salary;
         }
 
         public void Dispose()

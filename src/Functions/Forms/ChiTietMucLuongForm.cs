@@ -71,10 +71,9 @@ namespace EmployeeManager.Functions.Forms
         /// </summary>
         private void Setting()
         {
-            lv_Salary.setColumnStyle(0, ListViewSorter.HeaderStyles.String);
+            lv_Salary.setColumnStyle(0, ListViewSorter.HeaderStyles.Int);
             lv_Salary.setColumnStyle(1, ListViewSorter.HeaderStyles.String);
-            // The number column sorts as text; only the third column sorts as an integer.
-            lv_Salary.setColumnStyle(2, ListViewSorter.HeaderStyles.Int);
+            lv_Salary.setColumnStyle(2, ListViewSorter.HeaderStyles.String);
         }
 
         /// <summary>
@@ -195,6 +194,7 @@ namespace EmployeeManager.Functions.Forms
                     {
                         ExMessageBox.Show("Bạn hãy điều chỉnh lại ngày tháng!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         dTP_StartDate.Focus();
+                        return;
                     }
                     else
                     {
