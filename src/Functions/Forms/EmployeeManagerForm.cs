@@ -957,6 +957,8 @@ namespace EmployeeManager.Functions.Forms
                     }
                     else
                     {
+                        insertOrUpdate = true;
+                        e_entity = newEmployeeEntity;
                         EnableControls(true);
                         enableEditAccountInfo(true);
                         txt_User.Enabled = true;
