@@ -28,6 +28,9 @@ namespace EmployeeManager.Tests
 
         public Host()
         {
+            // As Program.Main does: under Mono the display is then opened before the theme
+            // starts, which otherwise now and then makes it fail to open.
+            Application.EnableVisualStyles();
             Window = Program.Boot();
             Services = ((MemoryServiceFactory)AbstractServiceFactory.getServiceFactory()).Services;
             ExMessageBox.Answer = (text, buttons) =>
