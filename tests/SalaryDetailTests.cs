@@ -42,6 +42,26 @@ namespace EmployeeManager.Tests
         }
 
         [Fact]
+        public void MenuEntryShowsTheSignedInUsersOwnEntries()
+        {
+            using (Host host = new Host())
+            {
+                EmployeeEntity admin = host.Window.getUser().Employee;
+                host.AddSalary(admin, 5000000, 1, 2020);
+                host.AddSalary(admin, 6000000, 7, 2021);
+
+                Host.OnDialog<ChiTietMucLuongForm>(() => host.Window.Module.activeWithFunction("MD_05_05"), dialog =>
+                {
+                    Assert.Equal("00001", Host.Get<TextBox>(dialog, "txt_EmployeeID").Text);
+                    Assert.Equal("Quản trị viên", Host.Get<TextBox>(dialog, "txt_Name").Text);
+                    Assert.Equal(new[] { "1", "2" }, Column(Host.Get<ListView>(dialog, "lv_Salary"), 0));
+                    Assert.Equal(new[] { "1 - 2020", "7 - 2021" }, Column(Host.Get<ListView>(dialog, "lv_Salary"), 2));
+                });
+                Assert.Empty(host.Messages);
+            }
+        }
+
+        [Fact]
         public void SearchByMonthsListsTheRangeRefusesAReversedOneAndShowAllListsEveryEntry()
         {
             using (Host host = new Host())

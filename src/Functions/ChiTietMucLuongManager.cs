@@ -45,7 +45,8 @@ namespace EmployeeManager.Functions
 		/// </summary>
 		public override void start()
 		{
-			Module.Show(typeof(ChiTietMucLuongForm));
+			object[] Params = { Module.Mainframe.getUser().Employee };
+			Module.Show(typeof(ChiTietMucLuongForm), Params);
 		}
 
 		public override System.Windows.Forms.Shortcut ShortCutKey
