@@ -54,9 +54,7 @@ namespace EmployeeManager.Tests
                 payroll.Amount = 4000000;
                 host.Services.InsertPayroll(payroll);
 
-                host.Click(host.Window.Module.FormSpaceHolder, "bt_SalaryManager");
-                QuanLyMucLuongForm form = Assert.IsType<QuanLyMucLuongForm>(host.Shown);
-                Host.Select(Host.Get<ListView>(form, "lv_Employee"), item => ((EmployeeEntity)item.Tag).Id == employee.Id);
+                QuanLyMucLuongForm form = SalaryLevelTests.Open(host, employee);
 
                 host.Click(form, "bt_Modify");
                 Host.Get<TextBox>(form, "txt_Salary").Text = "4500000";

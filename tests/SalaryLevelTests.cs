@@ -10,7 +10,7 @@ namespace EmployeeManager.Tests
 {
     public class SalaryLevelTests
     {
-        private static QuanLyMucLuongForm Open(Host host, EmployeeEntity employee)
+        internal static QuanLyMucLuongForm Open(Host host, EmployeeEntity employee)
         {
             host.Click(host.Window.Module.FormSpaceHolder, "bt_SalaryManager");
             QuanLyMucLuongForm form = Assert.IsType<QuanLyMucLuongForm>(host.Shown);
