@@ -1,3 +1,6 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using EmployeeManager.Functions.Forms;
@@ -100,20 +103,104 @@ namespace EmployeeManager.Tests
             }
         }
 
+        /// <summary>
+        /// Đỗ Văn Hải with the account "hai" (password 123456) in the group "Nhân viên", then the
+        /// staff list opened again to show him.
+        /// </summary>
+        private static EmployeeEntity AddWithAccount(Host host)
+        {
+            EmployeeEntity employee = host.AddEmployee("Đỗ Văn", "Hải");
+            UserEntity user = new UserEntity();
+            user.Id = employee.Id;
+            user.UserName = "hai";
+            user.Password = "123456";
+            user.Group = host.Services.SelectAllGroup(true)[1];
+            host.Services.InsertUser(user);
+            host.Click(host.Window.Module.FormSpaceHolder, "bt_EmployeeManager");
+            return employee;
+        }
+
+        private static byte[] Picture(Color color)
+        {
+            using (Bitmap bitmap = new Bitmap(15, 20))
+            using (MemoryStream stream = new MemoryStream())
+            {
+                Graphics.FromImage(bitmap).Clear(color);
+                bitmap.Save(stream, ImageFormat.Png);
+                return stream.ToArray();
+            }
+        }
+
+        [Fact]
+        public void APictureDeletedOrBrowsedAndCancelledLeavesTheNextEmployeesPicture()
+        {
+            using (Host host = new Host())
+            {
+                EmployeeEntity first = host.AddEmployee("Hoàng Văn", "Em");
+                EmployeeEntity second = host.AddEmployee("Võ Thị", "Giang");
+                first.Picture = Picture(Color.Red);
+                second.Picture = Picture(Color.Green);
+                host.Services.UpdateEmployee(first);
+                host.Services.UpdateEmployee(second);
+                string browsed = Path.Combine(Path.GetTempPath(), "anh-the.png");
+                File.WriteAllBytes(browsed, Picture(Color.Blue));
+                EmployeeManagerForm form = (EmployeeManagerForm)host.Shown;
+                ListView list = Host.Get<ListView>(form, "lv_Employee");
+
+                Host.Select(list, item => item.SubItems[1].Text == "Hoàng Văn Em");
+                host.Click(form, "bt_Modify");
+                host.Click(form, "bt_DeletePicture");
+                host.Click(form, "bt_Save");
+                Assert.Null(host.Services.SelectEmployeeById(first.Id).Picture);
+
+                Host.Select(list, item => item.SubItems[1].Text == "Võ Thị Giang");
+                host.Click(form, "bt_Modify");
+                Host.PickFile(() => host.Click(form, "bt_Browse"), browsed);
+                Assert.Equal(browsed, Host.Get<TextBox>(form, "txt_Path").Text);
+                host.Click(form, "bt_Cancel");
+                host.Click(form, "bt_Modify");
+                Host.Get<TextBox>(form, "txt_Phone").Text = "0912345678";
+                host.Click(form, "bt_Save");
+
+                Assert.Empty(host.Messages);
+                EmployeeEntity stored = host.Services.SelectEmployeeById(second.Id);
+                Assert.Equal("0912345678", stored.Phone);
+                Assert.Equal(second.Picture, stored.Picture);
+                File.Delete(browsed);
+            }
+        }
+
+        [Fact]
+        public void AnAccountsPasswordIsNotShownAndStaysWhenLeftEmpty()
+        {
+            using (Host host = new Host())
+            {
+                EmployeeEntity employee = AddWithAccount(host);
+                EmployeeManagerForm form = (EmployeeManagerForm)host.Shown;
+
+                Host.Select(Host.Get<ListView>(form, "lv_Employee"), item => item.SubItems[1].Text == "Đỗ Văn Hải");
+                Assert.Equal("hai", Host.Get<TextBox>(form, "txt_User").Text);
+                Assert.Equal("", Host.Get<TextBox>(form, "txt_Password").Text);
+
+                host.Click(form, "bt_Modify");
+                Host.Get<CheckBox>(form, "cb_createAccount").Checked = true;
+                Host.Get<ComboBox>(form, "cbb_Group").SelectedIndex = 0;
+                host.Click(form, "bt_Save");
+
+                Assert.Empty(host.Messages);
+                UserEntity stored = host.Services.SelectUserById(employee.Id);
+                Assert.Equal("Quản trị", stored.Group.GroupName);
+                Assert.Equal("123456", stored.Password);
+            }
+        }
+
         [Fact]
         public void DeletingRemovesAnEmployeeWithoutAccountAndRefusesOneWithAnAccount()
         {
             using (Host host = new Host())
             {
                 EmployeeEntity plain = host.AddEmployee("Võ Thị", "Giang");
-                EmployeeEntity withAccount = host.AddEmployee("Đỗ Văn", "Hải");
-                UserEntity user = new UserEntity();
-                user.Id = withAccount.Id;
-                user.UserName = "hai";
-                user.Password = "123456";
-                user.Group = host.Services.SelectAllGroup(true)[1];
-                host.Services.InsertUser(user);
-                host.Click(host.Window.Module.FormSpaceHolder, "bt_EmployeeManager");
+                EmployeeEntity withAccount = AddWithAccount(host);
                 EmployeeManagerForm form = (EmployeeManagerForm)host.Shown;
 
                 Host.Select(Host.Get<ListView>(form, "lv_Employee"), item => item.SubItems[1].Text == "Võ Thị Giang");

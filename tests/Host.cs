@@ -72,7 +72,7 @@ namespace EmployeeManager.Tests
 
         /// <summary>
         /// Does what opens a modal dialog of type T, runs the check on it once it is shown, then
-        /// closes it.
+        /// closes it unless the check did.
         /// </summary>
         public static void OnDialog<T>(Action open, Action<T> check) where T : Form
         {
@@ -83,7 +83,7 @@ namespace EmployeeManager.Tests
                 timer.Interval = 50;
                 timer.Tick += delegate
                 {
-                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(form => form.Modal);
                     if (dialog == null)
                         return;
                     timer.Stop();
@@ -96,7 +96,8 @@ namespace EmployeeManager.Tests
                     {
                         failure = e;
                     }
-                    dialog.Close();
+                    if (dialog.Visible)
+                        dialog.Close();
                 };
                 timer.Start();
                 open();
@@ -104,6 +105,19 @@ namespace EmployeeManager.Tests
             if (failure != null)
                 ExceptionDispatchInfo.Capture(failure).Throw();
             Assert.True(seen, typeof(T).Name + " did not open");
+        }
+
+        /// <summary>
+        /// Does what opens the open-file dialog (Mono's own form), then types the file's path as
+        /// its name and presses Open.
+        /// </summary>
+        public static void PickFile(Action open, string path)
+        {
+            OnDialog<Form>(open, dialog =>
+            {
+                dialog.Controls.OfType<ComboBox>().First(box => box.GetType() == typeof(ComboBox) && box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                dialog.Controls.OfType<Button>().First(button => button.Text == "Open").PerformClick();
+            });
         }
 
         public EmployeeEntity AddEmployee(string firstName, string name)

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using EmployeeManager.Functions.Forms;
 using Entities;
@@ -24,7 +25,7 @@ namespace EmployeeManager.Tests
         }
 
         [Fact]
-        public void DetailShowsTheEmployeeAndTheEntriesInNumberOrder()
+        public void DetailShowsTheEmployeeAndTheEntriesInNumberOrderAndSortsThemByMonth()
         {
             using (Host host = new Host())
             {
@@ -36,7 +37,11 @@ namespace EmployeeManager.Tests
                 {
                     Assert.Equal(employee.Id, Convert.ToInt32(Host.Get<TextBox>(dialog, "txt_EmployeeID").Text));
                     Assert.Equal("Nguyễn Văn An", Host.Get<TextBox>(dialog, "txt_Name").Text);
-                    Assert.Equal(Enumerable.Range(1, 11).Select(i => i.ToString()), Column(Host.Get<ListView>(dialog, "lv_Salary"), 0));
+                    ListView list = Host.Get<ListView>(dialog, "lv_Salary");
+                    Assert.Equal(Enumerable.Range(1, 11).Select(i => i.ToString()), Column(list, 0));
+                    // A click on the month's header sorts by month.
+                    typeof(ListView).GetMethod("OnColumnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { new ColumnClickEventArgs(2) });
+                    Assert.Equal(Enumerable.Range(1, 11).Select(i => i + " - 2014"), Column(list, 2));
                 });
             }
         }

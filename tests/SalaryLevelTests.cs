@@ -51,7 +51,7 @@ namespace EmployeeManager.Tests
         }
 
         [Fact]
-        public void EntriesKeepOneAMonthRefuseNegativesAndAreModifiedMovedAndDeleted()
+        public void EntriesKeepOneAMonthRefuseNegativeOrUnreadableAmountsAndAreModifiedMovedAndDeleted()
         {
             using (Host host = new Host())
             {
@@ -69,6 +69,9 @@ namespace EmployeeManager.Tests
                 Enter(form, "-1000", new DateTime(2024, 2, 1));
                 host.Click(form, "bt_Save");
                 Assert.Equal("Mức lương phải lớn hơn hoặc bằng 0. !", host.Messages.Last());
+                Enter(form, "5,000,000", new DateTime(2024, 2, 1));
+                host.Click(form, "bt_Save");
+                Assert.Equal(new[] { "Mức lương phải lớn hơn hoặc bằng 0. !", "Mức lương phải lớn hơn hoặc bằng 0. !" }, host.Messages.Skip(1));
                 host.Click(form, "bt_Cancel");
                 Assert.Equal(new[] { 4000000m, 5000000m, 6000000m }, stored());
 

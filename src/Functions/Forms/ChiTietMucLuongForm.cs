@@ -73,7 +73,7 @@ namespace EmployeeManager.Functions.Forms
         {
             lv_Salary.setColumnStyle(0, ListViewSorter.HeaderStyles.Int);
             lv_Salary.setColumnStyle(1, ListViewSorter.HeaderStyles.String);
-            lv_Salary.setColumnStyle(2, ListViewSorter.HeaderStyles.String);
+            lv_Salary.setColumnStyle(2, ListViewSorter.HeaderStyles.MonthYear);
         }
 
         /// <summary>

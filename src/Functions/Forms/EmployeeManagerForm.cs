@@ -359,6 +359,7 @@ namespace EmployeeManager.Functions.Forms
                     byte[] imageBlob = emp.Picture;
                     MemoryStream stream = new MemoryStream();
                     stream.Write(imageBlob, 0, imageBlob.Length);
+                    stream.Position = 0;
                     pn_Picture.BackgroundImage = new Bitmap(stream);
                 }
                 else
@@ -450,7 +451,8 @@ namespace EmployeeManager.Functions.Forms
             else
             {
                 txt_User.Text = userEntity.UserName;
-                txt_Password.Text = userEntity.Password;
+                // The stored password is not shown; left empty on save, it stays as it is.
+                txt_Password.Text = "";
 
                 GroupEntity group = null;
                 if (userEntity.Group != null)
@@ -588,7 +590,7 @@ namespace EmployeeManager.Functions.Forms
             }
             else
             {
-                Regex regex = new Regex(@"\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*");         
+                Regex regex = new Regex(@"^\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$");         
                 if (regex.Match(email).Success)
                     ret = true;
             }
@@ -819,6 +821,7 @@ namespace EmployeeManager.Functions.Forms
         {
             DisplayUserAccount(null);
             insertOrUpdate = false;
+            e_entity = null;
             EnableControls(true);
             enableEditAccountInfo(true);
             EnableEmployeeInfor(true);
@@ -870,6 +873,7 @@ namespace EmployeeManager.Functions.Forms
                     else
                     {
                         insertOrUpdate = true;
+                        deletePicture = false;
                         e_entity = lv_Employee.SelectedItems[0].Tag as EmployeeEntity;
                         e_entity = businessServices.SelectEmployeeById(e_entity.Id);
                         LoadDataList();
@@ -930,6 +934,8 @@ namespace EmployeeManager.Functions.Forms
                 if (insertOrUpdate)
                 {
                     newEmployeeEntity = UpdateEmployee();
+                    if (newEmployeeEntity == null)
+                        return;
                     EnableControls(false);
                     bt_DeletePicture.Enabled = false;
                     bt_DeletePicture.Visible = false;
@@ -939,6 +945,8 @@ namespace EmployeeManager.Functions.Forms
                 else
                 {
                     newEmployeeEntity = InsertEmployee();
+                    if (newEmployeeEntity == null)
+                        return;
                     EnableControls(false);
                     bt_DeletePicture.Enabled = false;
                     bt_DeletePicture.Visible = false;
@@ -1025,7 +1033,8 @@ namespace EmployeeManager.Functions.Forms
                     user.Additional_User_PermissionListByUserID = null;
                     user.Group = userEntity.Group;
                     user.UserName = userEntity.UserName;
-                    user.Password = userEntity.Password;
+                    if (userEntity.Password != "")
+                        user.Password = userEntity.Password;
 
                     if (user.Group != null)
                     {
@@ -1053,10 +1062,12 @@ namespace EmployeeManager.Functions.Forms
             catch (AppcationExceptions.CommonException ex)
             {
                 ExMessageBox.Show(ExceptionTranslator.Translate(ex), "Thông báo", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return false;
             }
             catch (Exception ex)
             {
                 ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return false;
             }
             return true;
         }
@@ -1070,7 +1081,7 @@ namespace EmployeeManager.Functions.Forms
                 return null;
             }
 
-            if (txt_Password.Text.Trim() == "")
+            if (txt_Password.Text.Trim() == "" && (!insertOrUpdate || getUserAccountByEmployeeId(e_entity.Id) == null))
             {
                 ExMessageBox.Show("Hãy nhập mật khẩu đăng nhập của tài khoản mới", "Thông báo", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 txt_Password.Focus();
@@ -1109,6 +1120,7 @@ namespace EmployeeManager.Functions.Forms
                 bt_DeletePicture.Enabled = false;
                 bt_DeletePicture.Visible = false;
                 EnableEmployeeInfor(false);
+                path = "";
                 LoadEmployeeInfor();
 
                 enableEditAccountInfo(false);
@@ -1138,10 +1150,13 @@ namespace EmployeeManager.Functions.Forms
             {
                 try
                 {
-                    System.Drawing.Image newImage = new Bitmap(dlg.OpenFile());
+                    // Read once only to check that the file is an image.
+                    using (Stream file = dlg.OpenFile())
+                    using (System.Drawing.Image newImage = new Bitmap(file)) { }
                     FileStream fs = new FileStream(dlg.FileName, FileMode.OpenOrCreate, FileAccess.Read);
                     byte[] blob = new byte[fs.Length];
                     fs.Read(blob, 0, (int)fs.Length);
+                    fs.Close();
                     int size = blob.Length / 1024;
                     if (size > 300)
                     {
@@ -1175,7 +1190,7 @@ namespace EmployeeManager.Functions.Forms
             {                
                 emp = lv_Employee.SelectedItems[0].Tag as EmployeeEntity;
             }
-            else
+            else if (lv_Employee.Items.Count > 0)
             {                
                 emp = lv_Employee.Items[0].Tag as EmployeeEntity;
             }

@@ -473,14 +473,17 @@ namespace EmployeeManager.Functions.Forms
                             employee_entity, BusinessFactory.CheckDateTimeFirstPayrollSalary(employee_entity).Month,
                             BusinessFactory.CheckDateTimeFirstPayrollSalary(employee_entity).Year);
 
-                        // When no entry applies to the first payroll month, nothing has been paid
-                        // against it and the delete goes ahead. A non-null entry with a different
-                        // id falls through and nothing is deleted or shown.
+                        // When no entry, or another entry, applies to the first payroll month,
+                        // nothing has been paid against this one and the delete goes ahead.
                         if (temp != null)
                         {
                             if (temp.Id == sa_entity.Id)
                             {
                                 ExMessageBox.Show("Mức lương đầu tiên cho nhân viên này đã được dùng trả lương, do vậy không thể xóa!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            }
+                            else
+                            {
+                                BusinessFactory.DeleteSalary(sa_entity);
                             }
                         }
                         else
@@ -598,9 +601,10 @@ namespace EmployeeManager.Functions.Forms
             }
             else
             {
-                // Any value that cannot be parsed as a decimal throws here, with no catch in this
-                // handler. Only negative amounts are rejected; zero is accepted.
-                if (Convert.ToDecimal(txt_Salary.Text.ToString().Trim()) < 0)
+                // A value that cannot be read as a decimal is refused like a negative amount; zero
+                // is accepted.
+                decimal amount;
+                if (!decimal.TryParse(txt_Salary.Text.ToString().Trim(), out amount) || amount < 0)
                 {
                     ExMessageBox.Show("Mức lương phải lớn hơn hoặc bằng 0. !", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     txt_Salary.Text = "";
