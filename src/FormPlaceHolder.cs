@@ -17,7 +17,7 @@ namespace EmployeeManager
         private System.Windows.Forms.Panel panel_FormHolder;
         private CommandLink bt_EmployeeManager;
         private CommandLink bt_MyInfoManager;
-        private CommandLink bt_;
+        private CommandLink bt_QuanLyLuong;
         private CommandLink bt_SalaryManager;
         private CommandLink bt_PaymentSalary;
         private System.ComponentModel.IContainer components = null;
@@ -157,7 +157,7 @@ namespace EmployeeManager
             this.bt_EmployeeManager = new GenericCommandLink.CommandLink();
             this.bt_MyInfoManager = new GenericCommandLink.CommandLink();
             this.bt_SalaryManager = new GenericCommandLink.CommandLink();
-            this.bt_ = new GenericCommandLink.CommandLink();
+            this.bt_QuanLyLuong = new GenericCommandLink.CommandLink();
             this.bt_PaymentSalary = new GenericCommandLink.CommandLink();
             this.headerPanel_FunctionButton.SuspendLayout();
             this.SuspendLayout();
@@ -233,18 +233,18 @@ namespace EmployeeManager
             this.bt_SalaryManager.TabIndex = 3;
             this.bt_SalaryManager.Click += new System.EventHandler(this.bt_SalaryManager_Click);
             // 
-            // bt_
+            // bt_QuanLyLuong
             // 
-            this.bt_.BackColor = System.Drawing.Color.Transparent;
-            this.bt_.DescriptionText = "";
-            this.bt_.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.bt_.HeaderText = "Quản lý lương";
-            this.bt_.ImageVerticalAlign = GenericCommandLink.CommandLink.VerticalAlign.Middle;
-            this.bt_.Location = new System.Drawing.Point(364, 7);
-            this.bt_.Name = "bt_";
-            this.bt_.Size = new System.Drawing.Size(151, 30);
-            this.bt_.TabIndex = 3;
-            this.bt_.Click += new System.EventHandler(this.bt_MyInfoManager_Click);
+            this.bt_QuanLyLuong.BackColor = System.Drawing.Color.Transparent;
+            this.bt_QuanLyLuong.DescriptionText = "";
+            this.bt_QuanLyLuong.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.bt_QuanLyLuong.HeaderText = "Quản lý lương";
+            this.bt_QuanLyLuong.ImageVerticalAlign = GenericCommandLink.CommandLink.VerticalAlign.Middle;
+            this.bt_QuanLyLuong.Location = new System.Drawing.Point(364, 7);
+            this.bt_QuanLyLuong.Name = "bt_QuanLyLuong";
+            this.bt_QuanLyLuong.Size = new System.Drawing.Size(151, 30);
+            this.bt_QuanLyLuong.TabIndex = 3;
+            this.bt_QuanLyLuong.Click += new System.EventHandler(this.bt_MyInfoManager_Click);
             // 
             // bt_PaymentSalary
             // 
