@@ -13,7 +13,7 @@ namespace EmployeeManager.Commons
         public const string QUANLYLUONG_ID = "MD_05_04";
         public const string CHITIETMUCLUONG_ID = "MD_05_05";
         public const int img_height = 200;
-        public const int img_with = 150;
+        public const int img_width = 150;
 
         public const string  PAYMENT_SALARY_ID = "MD_05_06";
     }

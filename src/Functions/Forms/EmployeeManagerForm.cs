@@ -713,7 +713,7 @@ namespace EmployeeManager.Functions.Forms
         private byte[] ConvertPicture(string pathPicture)
         {
             System.Drawing.Image.GetThumbnailImageAbort callback = new System.Drawing.Image.GetThumbnailImageAbort(PreviewFail);
-            Preview = new Bitmap(pathPicture).GetThumbnailImage(150, 200, callback, new System.IntPtr(0));
+            Preview = new Bitmap(pathPicture).GetThumbnailImage(Commons.Constants.img_width, Commons.Constants.img_height, callback, new System.IntPtr(0));
             MemoryStream stream = new MemoryStream();
             Preview.Save(stream, System.Drawing.Imaging.ImageFormat.Gif);
             return stream.ToArray();
