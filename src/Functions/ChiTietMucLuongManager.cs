@@ -26,7 +26,7 @@ namespace EmployeeManager.Functions
 		{
 			get
 			{
-				return "MD_05_05";
+				return Commons.Constants.CHITIETMUCLUONG_ID;
 			}
 
 		}

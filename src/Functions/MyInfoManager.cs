@@ -35,7 +35,7 @@ namespace EmployeeManager.Functions
 		{
 			get
 			{
-				return "MD_05_02";
+				return Commons.Constants.MYINFO_MANAGER_ID;
 			}
 
 		}

@@ -16,7 +16,7 @@ namespace EmployeeManager.Functions
 
         public override string FunctionID
         {
-            get { return "MD_05_06"; }
+            get { return Commons.Constants.PAYMENT_SALARY_ID; }
         }
 
         public override string FunctionName

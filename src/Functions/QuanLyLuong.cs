@@ -24,7 +24,7 @@ namespace EmployeeManager.Functions
 
         public override string FunctionID
         {
-            get { return "MD_05_04"; }
+            get { return Commons.Constants.QUANLYLUONG_ID; }
         }
 
         public override string FunctionName

@@ -47,7 +47,7 @@ namespace EmployeeManager.Functions.Forms
         public EmployeeManagerForm()
         {
             InitializeComponent();
-            this.FunctionID = "MD_05_01";
+            this.FunctionID = Commons.Constants.EMPLOYEEMANAGER_ID;
         }
 
         private void InitSetting()

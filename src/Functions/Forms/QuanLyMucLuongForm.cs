@@ -21,7 +21,7 @@ namespace EmployeeManager.Functions.Forms
         public QuanLyMucLuongForm()
         {
             InitializeComponent();
-            this.FunctionID = "MD_05_04";
+            this.FunctionID = Commons.Constants.QUANLYLUONG_ID;
         }
 
         /// <summary>
