@@ -129,11 +129,11 @@ namespace EmployeeManager.Functions.Forms
         #region LoadDataList
         private void LoadDataList()
         {
-            AbstractServiceFactory adstractFactory = AbstractServiceFactory.getServiceFactory();
-            IBusinessServices BusinessFactory = adstractFactory.CreateBusinessServices();
+            AbstractServiceFactory servicesFactory = AbstractServiceFactory.getServiceFactory();
+            IBusinessServices businessServices = servicesFactory.CreateBusinessServices();
             try
             {
-                employee_list = BusinessFactory.SelectAllEmployeeNotPicture();
+                employee_list = businessServices.SelectAllEmployeeNotPicture();
             }
             catch (CommonException e)
             {
@@ -181,8 +181,8 @@ namespace EmployeeManager.Functions.Forms
         #region LoadAllEmployeeAndSalary
         public void LoadAllEmployeeAndSalary()
         {
-            AbstractServiceFactory adstractFactory = AbstractServiceFactory.getServiceFactory();
-            IBusinessServices BusinessFactory = adstractFactory.CreateBusinessServices();
+            AbstractServiceFactory servicesFactory = AbstractServiceFactory.getServiceFactory();
+            IBusinessServices businessServices = servicesFactory.CreateBusinessServices();
             try
             {
                 IList<EmployeeEntity> list = employee_list;
@@ -203,7 +203,7 @@ namespace EmployeeManager.Functions.Forms
                     employee = list[i];
 
                     salary = new SalaryEntity();
-                    salary = BusinessFactory.SalaryCurrentOfEmployee(employee);
+                    salary = businessServices.SalaryCurrentOfEmployee(employee);
                     // An employee with no salary entry is shown with 0.
                     sal_salary = salary != null ? salary.Salary : 0;
                     String str = "0";
@@ -240,11 +240,11 @@ namespace EmployeeManager.Functions.Forms
         #region LoadAllSalaryOfEmployee
         public void LoadAllSalaryOfEmployee(EmployeeEntity entity, int id)
         {
-            AbstractServiceFactory adstractFactory = AbstractServiceFactory.getServiceFactory();
-            IBusinessServices BusinessFactory = adstractFactory.CreateBusinessServices();
+            AbstractServiceFactory servicesFactory = AbstractServiceFactory.getServiceFactory();
+            IBusinessServices businessServices = servicesFactory.CreateBusinessServices();
             try
             {
-                IList<SalaryEntity> list = BusinessFactory.SelectAllSalaryOfEmployee(entity.Id);
+                IList<SalaryEntity> list = businessServices.SelectAllSalaryOfEmployee(entity.Id);
                 salary_check_list = list;
                 SalaryEntity salary = null;
                 ListViewItem lvi = null;
@@ -372,8 +372,8 @@ namespace EmployeeManager.Functions.Forms
         #region InsertSalary
         private void InsertSalary()
         {
-            AbstractServiceFactory adstractFactory = AbstractServiceFactory.getServiceFactory();
-            IBusinessServices BusinessFactory = adstractFactory.CreateBusinessServices();
+            AbstractServiceFactory servicesFactory = AbstractServiceFactory.getServiceFactory();
+            IBusinessServices businessServices = servicesFactory.CreateBusinessServices();
             try
             {
                 SalaryEntity entity = new SalaryEntity();
@@ -385,7 +385,7 @@ namespace EmployeeManager.Functions.Forms
                 entity.StartYear = dTP_DateSetting.Value.Value.Year;
                 entity.Description = txt_Description.Text;
 
-                BusinessFactory.InsertSalary(entity);
+                businessServices.InsertSalary(entity);
             }
             catch (CommonException e)
             {
@@ -404,15 +404,15 @@ namespace EmployeeManager.Functions.Forms
         {
             try
             {
-                AbstractServiceFactory adstractFactory = AbstractServiceFactory.getServiceFactory();
-                IBusinessServices BusinessFactory = adstractFactory.CreateBusinessServices();
+                AbstractServiceFactory servicesFactory = AbstractServiceFactory.getServiceFactory();
+                IBusinessServices businessServices = servicesFactory.CreateBusinessServices();
                 // sa_entity is the entity tagged on the selected list row, so it is edited in
                 // place before it is sent to UpdateSalary.
                 sa_entity.Salary = Convert.ToDecimal(txt_Salary.Text.Replace(".", ""));
                 sa_entity.Description = txt_Description.Text;
                 sa_entity.StartMonth = dTP_DateSetting.Value.Value.Month;
                 sa_entity.StartYear = dTP_DateSetting.Value.Value.Year;
-                BusinessFactory.UpdateSalary(sa_entity);
+                businessServices.UpdateSalary(sa_entity);
                 
             }
             catch (CommonException e)
@@ -431,13 +431,13 @@ namespace EmployeeManager.Functions.Forms
         {
             try
             {
-                AbstractServiceFactory adstractFactory = AbstractServiceFactory.getServiceFactory();
-                IBusinessServices BusinessFactory = adstractFactory.CreateBusinessServices();
+                AbstractServiceFactory servicesFactory = AbstractServiceFactory.getServiceFactory();
+                IBusinessServices businessServices = servicesFactory.CreateBusinessServices();
                 sa_entity.Salary = newsalary;
                 sa_entity.Description = des;
                 sa_entity.StartMonth = month;
                 sa_entity.StartYear = year;
-                BusinessFactory.UpdateSalary(sa_entity);
+                businessServices.UpdateSalary(sa_entity);
 
             }
             catch (CommonException e)
@@ -454,24 +454,24 @@ namespace EmployeeManager.Functions.Forms
         #region DeleteSalary
         private void DeleteSalary()
         {
-            AbstractServiceFactory adstractFactory = AbstractServiceFactory.getServiceFactory();
-            IBusinessServices BusinessFactory = adstractFactory.CreateBusinessServices();
+            AbstractServiceFactory servicesFactory = AbstractServiceFactory.getServiceFactory();
+            IBusinessServices businessServices = servicesFactory.CreateBusinessServices();
             try
             {
                 // Deleting is only restricted for the employee's first salary entry; any later
                 // entry is deleted straight away in the outer else.
-                if (sa_entity.Id == BusinessFactory.SalaryEntityFirstSalaryOfEmployee(employee_entity).Id)
+                if (sa_entity.Id == businessServices.SalaryEntityFirstSalaryOfEmployee(employee_entity).Id)
                 {
                     // The first entry is protected only when it is also the entry in force for its
                     // own start month.
-                    if (sa_entity.Id == BusinessFactory.SalaryOfEmployeeAboutsDateTime(employee_entity, sa_entity.StartMonth, sa_entity.StartYear).Id)
+                    if (sa_entity.Id == businessServices.SalaryOfEmployeeAboutsDateTime(employee_entity, sa_entity.StartMonth, sa_entity.StartYear).Id)
                     {
                         // Looks up which salary entry applies to the month of the first payroll.
                         // If that is this first entry, it has already been paid out and the delete
                         // is refused with a message instead.
-                        SalaryEntity temp = BusinessFactory.SalaryOfEmployeebyDateTime(
-                            employee_entity, BusinessFactory.CheckDateTimeFirstPayrollSalary(employee_entity).Month,
-                            BusinessFactory.CheckDateTimeFirstPayrollSalary(employee_entity).Year);
+                        SalaryEntity temp = businessServices.SalaryOfEmployeebyDateTime(
+                            employee_entity, businessServices.CheckDateTimeFirstPayrollSalary(employee_entity).Month,
+                            businessServices.CheckDateTimeFirstPayrollSalary(employee_entity).Year);
 
                         // When no entry, or another entry, applies to the first payroll month,
                         // nothing has been paid against this one and the delete goes ahead.
@@ -483,23 +483,23 @@ namespace EmployeeManager.Functions.Forms
                             }
                             else
                             {
-                                BusinessFactory.DeleteSalary(sa_entity);
+                                businessServices.DeleteSalary(sa_entity);
                             }
                         }
                         else
                         {
-                            BusinessFactory.DeleteSalary(sa_entity);
+                            businessServices.DeleteSalary(sa_entity);
                         }
                     }
                     else
                     {
-                        BusinessFactory.DeleteSalary(sa_entity);
+                        businessServices.DeleteSalary(sa_entity);
                     }
 
                 }
                 else
                 {
-                    BusinessFactory.DeleteSalary(sa_entity);
+                    businessServices.DeleteSalary(sa_entity);
                 }
             }
             catch (CommonException e)
@@ -522,9 +522,9 @@ namespace EmployeeManager.Functions.Forms
         /// </summary>
         private bool checkDate(DateTime datetime)
         {
-            AbstractServiceFactory adstractFactory = AbstractServiceFactory.getServiceFactory();
-            IBusinessServices BusinessFactory = adstractFactory.CreateBusinessServices();
-            IList<SalaryEntity> list = BusinessFactory.SelectAllSalaryOfEmployee(employee_entity.Id);
+            AbstractServiceFactory servicesFactory = AbstractServiceFactory.getServiceFactory();
+            IBusinessServices businessServices = servicesFactory.CreateBusinessServices();
+            IList<SalaryEntity> list = businessServices.SelectAllSalaryOfEmployee(employee_entity.Id);
             bool checkresule = false;
 
             if (list.Count == 0) return checkresule;
@@ -547,8 +547,8 @@ namespace EmployeeManager.Functions.Forms
         #region LoadCurrentSalaryForLvEmployee
         private void LoadCurrentSalaryForLvEmployee(EmployeeEntity entity)
         {
-            AbstractServiceFactory adstractFactory = AbstractServiceFactory.getServiceFactory();
-            IBusinessServices BusinessFactory = adstractFactory.CreateBusinessServices();
+            AbstractServiceFactory servicesFactory = AbstractServiceFactory.getServiceFactory();
+            IBusinessServices businessServices = servicesFactory.CreateBusinessServices();
             try
             {
                 EmployeeEntity emp = null;
@@ -564,7 +564,7 @@ namespace EmployeeManager.Functions.Forms
                         {
                             // The current salary shown is the one in force for today's month and
                             // year, not necessarily the latest entry.
-                            sal_salary = BusinessFactory.SalaryByDateTime(entity, DateTime.Now.Month, DateTime.Now.Year);
+                            sal_salary = businessServices.SalaryByDateTime(entity, DateTime.Now.Month, DateTime.Now.Year);
                             String str = "0";
                             FunctionCommon.ModifyNumber(Convert.ToString(sal_salary), ref str);
 
@@ -591,8 +591,8 @@ namespace EmployeeManager.Functions.Forms
         #region Save
         private void bt_Save_Click(object sender, EventArgs e)
         {
-            AbstractServiceFactory adstractFactory = AbstractServiceFactory.getServiceFactory();
-            IBusinessServices BusinessFactory = adstractFactory.CreateBusinessServices();
+            AbstractServiceFactory servicesFactory = AbstractServiceFactory.getServiceFactory();
+            IBusinessServices businessServices = servicesFactory.CreateBusinessServices();
 
             if (txt_Salary.Text == "")
             {
@@ -642,18 +642,18 @@ namespace EmployeeManager.Functions.Forms
                         // months before the new start would be left without a salary once payroll
                         // exists for them. Moving it earlier or keeping the same month goes to the
                         // plain update.
-                        if (sa_entity.Id == BusinessFactory.SalaryEntityFirstSalaryOfEmployee(employee_entity).Id)
+                        if (sa_entity.Id == businessServices.SalaryEntityFirstSalaryOfEmployee(employee_entity).Id)
                         {
                             // The comparison is on year, then month within the same year. The new
                             // date counts as later only if its year is greater, or the year is
                             // equal and the month is greater.
-                            if (dTP_DateSetting.Value.Value.Year > BusinessFactory.DateTimeFirstSalaryOfEmployee(employee_entity).Year
-                                || (dTP_DateSetting.Value.Value.Year == BusinessFactory.DateTimeFirstSalaryOfEmployee(employee_entity).Year && dTP_DateSetting.Value.Value.Month > BusinessFactory.DateTimeFirstSalaryOfEmployee(employee_entity).Month))
+                            if (dTP_DateSetting.Value.Value.Year > businessServices.DateTimeFirstSalaryOfEmployee(employee_entity).Year
+                                || (dTP_DateSetting.Value.Value.Year == businessServices.DateTimeFirstSalaryOfEmployee(employee_entity).Year && dTP_DateSetting.Value.Value.Month > businessServices.DateTimeFirstSalaryOfEmployee(employee_entity).Month))
                             {
                                 // Either branch refuses the change and puts the picker back to the
                                 // stored start month, so the edit form never keeps a rejected
                                 // date.
-                                if (BusinessFactory.CheckDateTimeExistSalary(employee_entity, sa_entity.StartMonth, sa_entity.StartYear))
+                                if (businessServices.CheckDateTimeExistSalary(employee_entity, sa_entity.StartMonth, sa_entity.StartYear))
                                 {
                                     ExMessageBox.Show("Đây là mức lương đầu tiên, đã được sử dụng, không thể thay đổi thời gian thiết lập!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     dTP_DateSetting.Value = Convert.ToDateTime(sa_entity.StartMonth.ToString() + "-" + sa_entity.StartYear.ToString());
@@ -661,8 +661,8 @@ namespace EmployeeManager.Functions.Forms
                                 else
                                 {
                                     ExMessageBox.Show("Đây là mức lương đầu tiên, chỉ có thể thay đổi thời gian thiết lập đến tháng "
-                                        + BusinessFactory.CheckDateTimeFirstPayrollSalary(employee_entity).Month + " năm "
-                                        + BusinessFactory.CheckDateTimeFirstPayrollSalary(employee_entity).Year + ","
+                                        + businessServices.CheckDateTimeFirstPayrollSalary(employee_entity).Month + " năm "
+                                        + businessServices.CheckDateTimeFirstPayrollSalary(employee_entity).Year + ","
                                         + "\r\n vì ở thời điểm này nhân viên đã nhận lương", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     dTP_DateSetting.Value = Convert.ToDateTime(sa_entity.StartMonth.ToString() + "-" + sa_entity.StartYear.ToString());
                                 }
@@ -681,13 +681,13 @@ namespace EmployeeManager.Functions.Forms
                             // description.
                             if (dTP_DateSetting.Value.Value.Month != sa_entity.StartMonth || dTP_DateSetting.Value.Value.Year != sa_entity.StartYear)
                             {
-                                if (BusinessFactory.CheckSalaryOfEmployeeByDateTime(employee_entity, dTP_DateSetting.Value.Value.Month, dTP_DateSetting.Value.Value.Year))
+                                if (businessServices.CheckSalaryOfEmployeeByDateTime(employee_entity, dTP_DateSetting.Value.Value.Month, dTP_DateSetting.Value.Value.Year))
                                 {
                                     // Another entry already starts in the target month. On Yes,
                                     // this entry is deleted and the other one takes over the new
                                     // amount and description, so one month never holds two
                                     // entries.
-                                    if (sa_entity.Id != BusinessFactory.SalaryOfEmployeebyDateTime(employee_entity, dTP_DateSetting.Value.Value.Month, dTP_DateSetting.Value.Value.Year).Id)
+                                    if (sa_entity.Id != businessServices.SalaryOfEmployeebyDateTime(employee_entity, dTP_DateSetting.Value.Value.Month, dTP_DateSetting.Value.Value.Year).Id)
                                     {
                                         DialogResult rs = ExMessageBox.Show("Mức lương ở thời điểm này đã có, bạn muốn thay đổi mức lương?", "Thông báo", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                                         if (rs == DialogResult.Yes)
@@ -704,7 +704,7 @@ namespace EmployeeManager.Functions.Forms
                                             // sa_entity is pointed at the surviving entry in the
                                             // target month so UpdateSalary2 writes onto it and not
                                             // onto the deleted one.
-                                            sa_entity = BusinessFactory.SalaryOfEmployeebyDateTime(employee_entity, month, year);
+                                            sa_entity = businessServices.SalaryOfEmployeebyDateTime(employee_entity, month, year);
                                             UpdateSalary2(newsalary, des, month, year);
                                             EnableControls(false);
                                         }
@@ -825,10 +825,10 @@ namespace EmployeeManager.Functions.Forms
         /// </summary>
         private void ResetPayroll(EmployeeEntity entity)
         {
-            AbstractServiceFactory adstractFactory = AbstractServiceFactory.getServiceFactory();
-            IBusinessServices BusinessFactory = adstractFactory.CreateBusinessServices();
+            AbstractServiceFactory servicesFactory = AbstractServiceFactory.getServiceFactory();
+            IBusinessServices businessServices = servicesFactory.CreateBusinessServices();
 
-            IList<PayrollEntity> list = BusinessFactory.SelectAllPayrollOfEmployee(entity);
+            IList<PayrollEntity> list = businessServices.SelectAllPayrollOfEmployee(entity);
 
             decimal amount = 0;
             decimal din = 0;
@@ -839,16 +839,16 @@ namespace EmployeeManager.Functions.Forms
             {
                 pay_entity = list[i];
                 amount = list[i].Amount;
-                din = BusinessFactory.SumAdditionalPayroll(entity, list[i].MonthPayroll, list[i].YearPayroll);
-                des = BusinessFactory.SumSubtractPayroll(entity, list[i].MonthPayroll, list[i].YearPayroll);
-                sal_salary = BusinessFactory.SalaryByDateTime(entity, list[i].MonthPayroll, list[i].YearPayroll);
+                din = businessServices.SumAdditionalPayroll(entity, list[i].MonthPayroll, list[i].YearPayroll);
+                des = businessServices.SumSubtractPayroll(entity, list[i].MonthPayroll, list[i].YearPayroll);
+                sal_salary = businessServices.SalaryByDateTime(entity, list[i].MonthPayroll, list[i].YearPayroll);
 
                 // Rows already matching the recomputed figure are left alone, which keeps repeated
                 // runs after each salary event from rewriting every month.
                 if (amount != sal_salary + din - des)
                 {
                     pay_entity.Amount = sal_salary + din - des;
-                    BusinessFactory.UpdatePayroll(pay_entity);
+                    businessServices.UpdatePayroll(pay_entity);
                 }
             }
             
