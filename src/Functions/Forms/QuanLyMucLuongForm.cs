@@ -28,7 +28,7 @@ namespace EmployeeManager.Functions.Forms
         /// Set by the Add and Modify buttons and read by the save handler to choose between insert
         /// and update.
         /// </summary>
-        private bool check = false; // = false: Add new salary, = true: Modify salary
+        private bool isModifying = false; // = false: Add new salary, = true: Modify salary
         private EmployeeEntity employee_entity = null;
         private SalaryEntity sa_entity = null; 
 
@@ -185,10 +185,8 @@ namespace EmployeeManager.Functions.Forms
             IBusinessServices businessServices = servicesFactory.CreateBusinessServices();
             try
             {
-                IList<EmployeeEntity> list = employee_list;
-
                 // With no employees the list is left as it was and nothing is selected.
-                if (list.Count <= 0) return;
+                if (employee_list.Count <= 0) return;
 
                 EmployeeEntity employee = null;
                 SalaryEntity salary = null;
@@ -197,12 +195,10 @@ namespace EmployeeManager.Functions.Forms
 
                 lv_Employee.Items.Clear();
 
-                for (int i = 0; i < list.Count; i++)
+                for (int i = 0; i < employee_list.Count; i++)
                 {
-                    employee = new EmployeeEntity();
-                    employee = list[i];
+                    employee = employee_list[i];
 
-                    salary = new SalaryEntity();
                     salary = businessServices.SalaryCurrentOfEmployee(employee);
                     // An employee with no salary entry is shown with 0.
                     sal_salary = salary != null ? salary.Salary : 0;
@@ -305,7 +301,7 @@ namespace EmployeeManager.Functions.Forms
             if (lv_Employee.Items.Count == 0) return;
             if (lv_Employee.SelectedItems.Count == 0) return;
 
-            EmployeeEntity entity = new EmployeeEntity();
+            EmployeeEntity entity;
             if (lv_Employee.SelectedItems.Count > 0)
             {
                 entity = lv_Employee.SelectedItems[0].Tag as EmployeeEntity;
@@ -327,7 +323,7 @@ namespace EmployeeManager.Functions.Forms
         {
             if (lv_SalaryOfEmployee.Items.Count > 0)
             {
-                SalaryEntity entity = new SalaryEntity();
+                SalaryEntity entity;
                 if (lv_SalaryOfEmployee.SelectedItems.Count > 0)
                 {
                     entity = lv_SalaryOfEmployee.SelectedItems[0].Tag as SalaryEntity;
@@ -426,8 +422,8 @@ namespace EmployeeManager.Functions.Forms
         }
         #endregion
 
-        #region UpdateSalary2
-        private void UpdateSalary2(decimal newsalary, string des, int month, int year)
+        #region UpdateSalary
+        private void UpdateSalary(decimal newsalary, string des, int month, int year)
         {
             try
             {
@@ -525,22 +521,22 @@ namespace EmployeeManager.Functions.Forms
             AbstractServiceFactory servicesFactory = AbstractServiceFactory.getServiceFactory();
             IBusinessServices businessServices = servicesFactory.CreateBusinessServices();
             IList<SalaryEntity> list = businessServices.SelectAllSalaryOfEmployee(employee_entity.Id);
-            bool checkresule = false;
+            bool checkResult = false;
 
-            if (list.Count == 0) return checkresule;
+            if (list.Count == 0) return checkResult;
 
             for (int i = 0; i < list.Count; i++)
             {
-                if (dTP_DateSetting.Value.HasValue == false) checkresule = false;
+                if (dTP_DateSetting.Value.HasValue == false) checkResult = false;
                 else
                 {
                     if (dTP_DateSetting.Value.Value.Year == list[i].StartYear && dTP_DateSetting.Value.Value.Month == list[i].StartMonth)
                     {
-                        checkresule = true;
+                        checkResult = true;
                     }
                 }
             }
-            return checkresule;
+            return checkResult;
         }
         #endregion
 
@@ -604,7 +600,7 @@ namespace EmployeeManager.Functions.Forms
                 // A value that cannot be read as a decimal is refused like a negative amount; zero
                 // is accepted.
                 decimal amount;
-                if (!decimal.TryParse(txt_Salary.Text.ToString().Trim(), out amount) || amount < 0)
+                if (!decimal.TryParse(txt_Salary.Text.Trim(), out amount) || amount < 0)
                 {
                     ExMessageBox.Show("Mức lương phải lớn hơn hoặc bằng 0. !", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     txt_Salary.Text = "";
@@ -612,7 +608,7 @@ namespace EmployeeManager.Functions.Forms
                 }
                 else
                 {
-                    if (check == false)
+                    if (isModifying == false)
                     {
                         if (dTP_DateSetting.Value.HasValue == false)
                         {
@@ -702,10 +698,10 @@ namespace EmployeeManager.Functions.Forms
                                             string des = txt_Description.Text;
                                             DeleteSalary();
                                             // sa_entity is pointed at the surviving entry in the
-                                            // target month so UpdateSalary2 writes onto it and not
-                                            // onto the deleted one.
+                                            // target month so the UpdateSalary below writes onto
+                                            // it and not onto the deleted one.
                                             sa_entity = businessServices.SalaryOfEmployeebyDateTime(employee_entity, month, year);
-                                            UpdateSalary2(newsalary, des, month, year);
+                                            UpdateSalary(newsalary, des, month, year);
                                             EnableControls(false);
                                         }
                                     }
@@ -747,9 +743,9 @@ namespace EmployeeManager.Functions.Forms
         private void bt_Add_Click(object sender, EventArgs e)
         {
             EnableControls(true);
-            // check = false makes the save handler insert. The fields are cleared and the month
-            // defaults to today.
-            check = false;
+            // isModifying = false makes the save handler insert. The fields are cleared and the
+            // month defaults to today.
+            isModifying = false;
             txt_Salary.Text = "";
             txt_Description.Text = "";
             dTP_DateSetting.Value = DateTime.Now;
@@ -775,9 +771,9 @@ namespace EmployeeManager.Functions.Forms
                 else
                 {
                     EnableControls(true);
-                    // check = true tells the save handler to update the selected entry rather than
-                    // insert a new one.
-                    check = true;
+                    // isModifying = true tells the save handler to update the selected entry rather
+                    // than insert a new one.
+                    isModifying = true;
                     Function.startEdit();
                 }
             }
@@ -831,23 +827,23 @@ namespace EmployeeManager.Functions.Forms
             IList<PayrollEntity> list = businessServices.SelectAllPayrollOfEmployee(entity);
 
             decimal amount = 0;
-            decimal din = 0;
-            decimal des = 0;
+            decimal additional = 0;
+            decimal subtract = 0;
             decimal sal_salary = 0;
             PayrollEntity pay_entity = null;
             for (int i = 0; i < list.Count; i++)
             {
                 pay_entity = list[i];
                 amount = list[i].Amount;
-                din = businessServices.SumAdditionalPayroll(entity, list[i].MonthPayroll, list[i].YearPayroll);
-                des = businessServices.SumSubtractPayroll(entity, list[i].MonthPayroll, list[i].YearPayroll);
+                additional = businessServices.SumAdditionalPayroll(entity, list[i].MonthPayroll, list[i].YearPayroll);
+                subtract = businessServices.SumSubtractPayroll(entity, list[i].MonthPayroll, list[i].YearPayroll);
                 sal_salary = businessServices.SalaryByDateTime(entity, list[i].MonthPayroll, list[i].YearPayroll);
 
                 // Rows already matching the recomputed figure are left alone, which keeps repeated
                 // runs after each salary event from rewriting every month.
-                if (amount != sal_salary + din - des)
+                if (amount != sal_salary + additional - subtract)
                 {
-                    pay_entity.Amount = sal_salary + din - des;
+                    pay_entity.Amount = sal_salary + additional - subtract;
                     businessServices.UpdatePayroll(pay_entity);
                 }
             }
