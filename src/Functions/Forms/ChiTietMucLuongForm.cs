@@ -90,14 +90,14 @@ namespace EmployeeManager.Functions.Forms
 
 
                 AbstractServiceFactory serviceFactory = AbstractServiceFactory.getServiceFactory();
-                ISevicesLib.IBusinessServices control = serviceFactory.CreateBusinessServices();
+                ISevicesLib.IBusinessServices businessServices = serviceFactory.CreateBusinessServices();
                 //Load thông tin nhân viên
 
                 txt_EmployeeID.Text = FunctionCommon.IntIdToString(entity.Id);
                 txt_Name.Text = entity.FullName;
 
                 //Lấy danh sách mức lương của nhân viên
-                salary_list = control.SelectAllSalaryOfEmployee(entity.Id);
+                salary_list = businessServices.SelectAllSalaryOfEmployee(entity.Id);
                 LoadAllSalary(salary_list);
                 //BỏTimTheoThoiGian
                 CheckByTime(false);
@@ -158,7 +158,7 @@ namespace EmployeeManager.Functions.Forms
                 // strSalary stays "0" unless ModifyNumber fills it in.
                 FunctionCommon.ModifyNumber(entity.Salary.ToString(),ref strSalary);
                 // Shown as month then year, e.g. 3 and 2014 give "3 - 2014".
-                item = new ListViewItem(new string[]{Convert.ToString(i+1),strSalary,Convert.ToString(entity.StartMonth+" - "+entity.StartYear)});
+                item = new ListViewItem(new string[]{Convert.ToString(i+1),strSalary,entity.StartMonth+" - "+entity.StartYear});
                 // Each row keeps its SalaryEntity in Tag so a selected row can be traced back to
                 // its record.
                 item.Tag = entity;
@@ -177,11 +177,11 @@ namespace EmployeeManager.Functions.Forms
         private void bt_Search_Click(object sender, EventArgs e)
         {
             AbstractServiceFactory serviceFactory = AbstractServiceFactory.getServiceFactory();
-            ISevicesLib.IBusinessServices control = serviceFactory.CreateBusinessServices();
+            ISevicesLib.IBusinessServices businessServices = serviceFactory.CreateBusinessServices();
 
             try
             {
-                IList<SalaryEntity> list = new List<SalaryEntity>();
+                IList<SalaryEntity> list;
                 // With the filter off, the cached list is shown again without a service call.
                 if (cb_Time.Checked == false)
                 {
@@ -208,7 +208,7 @@ namespace EmployeeManager.Functions.Forms
                             end_month = dTP_EndDate.Value.Value.Month;
                             end_year = dTP_EndDate.Value.Value.Year;
                         }
-                        list = control.SelectAllSalaryOfEmployeeByTime(entity, start_month, start_year, end_month, end_year);
+                        list = businessServices.SelectAllSalaryOfEmployeeByTime(entity, start_month, start_year, end_month, end_year);
                     }
                 }
                 LoadAllSalary(list);
