@@ -69,40 +69,40 @@ namespace EmployeeManager.Functions.Forms
 
         private void enableEditAccountInfo(bool enable)
         {
-            bool temp = enable;
+            bool canEdit = enable;
             if (!Permission.IsAdmin())
-                temp = false;
+                canEdit = false;
 
             cb_createAccount.Checked = false;
-            cb_createAccount.Enabled = temp;
+            cb_createAccount.Enabled = canEdit;
         }
 
         private void enableEditAccountInfo(bool enable, UserEntity userEntity)
         {
-            bool temp = enable;
+            bool canEdit = enable;
 
             if (!Permission.IsAdmin())
-                temp = false;
+                canEdit = false;
             else
             {
                 if (userEntity == null)
                     return;
 
                 if (userEntity.Group.GroupState == 1 && userEntity.UserName == "admin")
-                    temp = false;
+                    canEdit = false;
                 else
                 {
                     UserEntity currentUser = Module.Mainframe.getUser();
                     if (currentUser.Group.GroupState == 1 && currentUser.UserName != "admin")
                     {
                         if (userEntity.Group.GroupState == 1)
-                            temp = false;
+                            canEdit = false;
                     }
                 }
             }
 
             cb_createAccount.Checked = false;
-            cb_createAccount.Enabled = temp;
+            cb_createAccount.Enabled = canEdit;
         }
 
         private void LoadUserGroupData()
@@ -485,8 +485,8 @@ namespace EmployeeManager.Functions.Forms
                 }
                 else
                 {
-                    int idseletected = Convert.ToInt32(lv_Employee.SelectedItems[0].SubItems[0].Text);
-                    EmployeeEntity check = businessServices.SelectEmployeeById(idseletected);
+                    int idSelected = Convert.ToInt32(lv_Employee.SelectedItems[0].SubItems[0].Text);
+                    EmployeeEntity check = businessServices.SelectEmployeeById(idSelected);
                     if (check == null)
                     {
                         ExMessageBox.Show("Nhân viên này vừa bị xóa!", "Thông báo", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
@@ -496,8 +496,7 @@ namespace EmployeeManager.Functions.Forms
                     }
                     else
                     {
-                        EmployeeEntity tmp = new EmployeeEntity();
-                        tmp = lv_Employee.SelectedItems[0].Tag as EmployeeEntity;
+                        EmployeeEntity tmp = lv_Employee.SelectedItems[0].Tag as EmployeeEntity;
 
                         EmployeeEntity emp = businessServices.SelectEmployeeById(tmp.Id);
                         UserEntity user = permissionServices.SelectUserById(emp.Id);
@@ -619,7 +618,7 @@ namespace EmployeeManager.Functions.Forms
                         ExMessageBox.Show("Địa chỉ email sai!", "Thông báo", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                         txt_Email.Focus();
                     }
-                    else if (getEmployeeEntityEmail(txt_Email.Text.Trim()))
+                    else if (isEmailUsed(txt_Email.Text.Trim()))
                     {
                         ExMessageBox.Show("Địa chỉ email đã được sử dụng, bạn nhập địa chỉ email khác!", "Thông báo", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                         txt_Email.Focus();
@@ -647,7 +646,7 @@ namespace EmployeeManager.Functions.Forms
             return ret;
         }
 
-        private bool getEmployeeEntityEmail(string email)
+        private bool isEmailUsed(string email)
         {
             if (email.Trim().Length == 0)
                 return false;
@@ -861,8 +860,8 @@ namespace EmployeeManager.Functions.Forms
                 }
                 else
                 {
-                    int idseletected = Convert.ToInt32(lv_Employee.SelectedItems[0].SubItems[0].Text);
-                    EmployeeEntity check = businessServices.SelectEmployeeById(idseletected);
+                    int idSelected = Convert.ToInt32(lv_Employee.SelectedItems[0].SubItems[0].Text);
+                    EmployeeEntity check = businessServices.SelectEmployeeById(idSelected);
                     if (check == null)
                     {
                         ExMessageBox.Show("Nhân viên này vừa bị xóa!", "Thông báo", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
